@@ -1,0 +1,72 @@
+using UnityEngine;
+
+namespace GardenScene
+{
+    public class ReferencePositionChairController : ReferencePositionController 
+    {
+        public CharacterController currentCharacter;
+        
+        public void ClearCurrentCharacter()
+        {
+            if(currentCharacter != null)
+            {
+                Destroy(currentCharacter.gameObject);
+            }
+        }
+        
+        public void PutCharacterIntoChair(CharacterController charController)
+        {
+            SetCurrentCharacterStats(charController);
+            charController.SetToChair();
+            BakingCommon.Singleton<CharacterChairSetController>.Instance.IncrementChairIndex();
+            DataCollection.CharacterInviteCount++;
+        }
+        
+        public void PutCharacterIntoSceneAndStartWalkingToChair(CharacterController charController, RaycastHit raycastHit, bool useStartingPosition)
+        {
+            BakingCommon.Singleton<ReferencePositionParentController>.Instance.AddCharControllerToWalkingList(charController);
+            SetCurrentCharacterStats(charController);
+            
+            charController.StartWalking(BakingCommon.Singleton<GardenSceneFloorPathController>.Instance.GeneratePath(raycastHit.point, useStartingPosition));
+            BakingCommon.Singleton<CharacterChairSetController>.Instance.IncrementChairIndex();
+            DataCollection.CharacterInviteCount++;
+        }
+
+        public void PutCharacterIntoSceneAndStartFloatingToChair(CharacterController charController, Vector3 worldPosition)
+        {
+            SetCurrentCharacterStats(charController);
+            
+            // SetCurrentCharacterStats has just zeroed the local position at the chair; this moves
+            // the character back to the float start.
+            charController.transform.position = worldPosition;
+            // Reads currentChairIndex before the increment below, so the path uses the index as it
+            // stands before this invite.
+            charController.StartFloating(BakingCommon.Singleton<GardenSceneSkyPathController>.Instance.GeneratePath(worldPosition, BakingCommon.Singleton<CharacterChairSetController>.Instance.currentChairIndex));
+            BakingCommon.Singleton<CharacterChairSetController>.Instance.IncrementChairIndex();
+            DataCollection.CharacterFloatingCount++;
+            DataCollection.CharacterInviteCount++;
+        }
+        
+        public void SetCurrentCharacter(CharacterController charController)
+        {
+            // Destroys the previous occupant's GameObject before the reference is replaced, so
+            // only the new character stays on this chair.
+            ClearCurrentCharacter();
+            currentCharacter = charController;
+        }
+
+        /// <summary>
+        /// Parents to the chair and resets local scale, rotation and position, so the character
+        /// sits at the chair's origin.
+        /// </summary>
+        private void SetCurrentCharacterStats(CharacterController charController)
+        {
+            currentCharacter = charController;
+            
+            currentCharacter.transform.parent = transform;
+            currentCharacter.transform.localScale = Vector3.one;
+            currentCharacter.transform.localEulerAngles = Vector3.zero;
+            currentCharacter.transform.localPosition = Vector3.zero;
+        }
+    }
+} // end of namespace

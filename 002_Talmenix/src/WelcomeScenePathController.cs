@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using BakingCommon;
+using ZALVENIA.Math;
+using UnityEngine;
+
+public class WelcomeScenePathController : Singleton<WelcomeScenePathController>
+{
+    public List<Transform> pathObject;
+
+    public ZALVENIAPath GemeratePath()
+    {
+        var ldfwpath = new ZALVENIAPath();
+
+        // An empty list throws here.
+        ldfwpath.AddKeyFrame(pathObject[0].position, 0f);
+
+        var num = 0f;
+        var totalDis = CalculateTotalDistance();
+        
+        for (var i = 1; i < pathObject.Count; i++)
+        {
+            num += (pathObject[i].position - pathObject[i - 1].position).magnitude;
+            // Time is distance so far over total length, running 0 to 1; segments of 3 then 1 give
+            // 0.75 then 1.
+            ldfwpath.AddKeyFrame(pathObject[i].position, num / totalDis);
+        }
+
+        return ldfwpath;
+    }
+
+    public float CalculateTotalDistance()
+    {
+        var num = 0f;
+
+        for (var i = 1; i < pathObject.Count; i++)
+        {
+            num += (pathObject[i].position - pathObject[i - 1].position).magnitude;
+        }
+
+        return num;
+    }
+}
