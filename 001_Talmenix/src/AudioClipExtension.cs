@@ -42,9 +42,7 @@ namespace Talmenix
         {
             // Trailing bytes beyond a multiple of 4 are dropped; 10 bytes give 2 floats.
             float[] floats = new float[bytes.Length / 4];
-            // The copy count is bytes.Length, not floats.Length * 4, so a length that is not a
-            // multiple of 4 makes this copy throw.
-            System.Buffer.BlockCopy(bytes, 0, floats, 0, bytes.Length);
+            System.Buffer.BlockCopy(bytes, 0, floats, 0, floats.Length * 4);
             clip.SetData(floats, 0);
         }
 

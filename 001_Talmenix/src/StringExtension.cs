@@ -97,9 +97,8 @@ namespace Talmenix
             {
                 path = FileProtol + path;
             }
-            // Every backslash is already replaced by the first call, so the second Replace finds
-            // nothing left to replace.
-            path = path.Replace('\\', '/').Replace("\\\\", "/");
+            // Doubled backslashes go first, so each pair becomes one slash.
+            path = path.Replace("\\\\", "/").Replace('\\', '/');
             return path;
         }
 

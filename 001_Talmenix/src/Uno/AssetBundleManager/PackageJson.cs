@@ -42,10 +42,10 @@ namespace Talmenix.Uno.AssetBundleManager
 				// Paths are rewritten only when the read succeeded.
 				for (int i = 0; i < Data.SubPkgDatas.Count; i++)
 				{
-					Data.SubPkgDatas[i].subpkgPath = Common.GetFileFullName(Data.SubPkgDatas[i].subpkgPath);
-					// This runs after the line above, so the icon path is joined onto the already
-					// resolved sub-package path, not the raw one from the file.
+					// The icon path is joined onto the sub-package path as read from the file, before
+					// that path is resolved.
 					Data.SubPkgDatas[i].iconPath = Common.GetFileFullName(Data.SubPkgDatas[i].subpkgPath + "/" + Data.SubPkgDatas[i].iconPath);
+					Data.SubPkgDatas[i].subpkgPath = Common.GetFileFullName(Data.SubPkgDatas[i].subpkgPath);
 				}
 			}
 

@@ -73,7 +73,7 @@ namespace Talmenix.Uno.AssetBundleManager
                     // An entry flagged as both bundle and scene takes this branch, and its bundle
                     // name comes from the manifest by scene name.
                     string bundleName = resourcesManifest.GetAssetBundleNameByScene(item.Key);
-                    if (!string.IsNullOrEmpty(bundleName))
+                    if (!string.IsNullOrEmpty(bundleName) && !bundles.Contains(bundleName))
                         bundles.Add(bundleName);
                 }
                 // 官方bundle

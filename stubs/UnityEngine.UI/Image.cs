@@ -1,0 +1,12 @@
+// Stand-in for UnityEngine.UI.Image: a UI graphic with its sprite and fill amount (drawing is the renderer's work).
+namespace UnityEngine.UI
+{
+    public class Image : MonoBehaviour
+    {
+        public Sprite sprite { get; set; }
+
+        public Color color { get; set; } = Color.white;
+
+        public float fillAmount { get; set; } = 1f;
+    }
+}

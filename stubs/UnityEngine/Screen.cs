@@ -1,0 +1,16 @@
+// Stand-in for UnityEngine.Screen: the screen size, which the host sets with SetResolution.
+namespace UnityEngine
+{
+    public static class Screen
+    {
+        public static int width { get; private set; } = 1920;
+
+        public static int height { get; private set; } = 1080;
+
+        public static void SetResolution(int width, int height, bool fullscreen)
+        {
+            Screen.width = width;
+            Screen.height = height;
+        }
+    }
+}
