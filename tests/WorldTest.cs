@@ -7,10 +7,14 @@ using Xunit;
 
 namespace Talmenix.Tests
 {
-    /// <summary>Each test starts from an empty engine world and keeps what the game logged.</summary>
+    /// <summary>
+    /// Each test starts from an empty engine world, keeps what the game logged and puts back the
+    /// settings (environment variables) it changed.
+    /// </summary>
     public abstract class WorldTest : IDisposable
     {
         protected readonly List<string> Logged = new List<string>();
+        private readonly Dictionary<string, string> savedSettings = new Dictionary<string, string>();
 
         protected WorldTest()
         {
@@ -18,8 +22,15 @@ namespace Talmenix.Tests
             Application.logMessageReceived += (message, stack, type) => Logged.Add(message);
         }
 
+        protected void Setting(string name, string value)
+        {
+            if (!savedSettings.ContainsKey(name)) savedSettings[name] = Environment.GetEnvironmentVariable(name);
+            Environment.SetEnvironmentVariable(name, value);
+        }
+
         public virtual void Dispose()
         {
+            foreach (var setting in savedSettings) Environment.SetEnvironmentVariable(setting.Key, setting.Value);
             Host.Reset();
         }
     }

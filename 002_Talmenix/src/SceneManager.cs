@@ -86,5 +86,6 @@ public class SceneManager : BakingCommon.Singleton<SceneManager> {
     private void LoadLoadingScene()
     {
         UnityEngine.SceneManagement.SceneManager.LoadScene(SceneType.Loading.ToString());
+        StartCoroutine(LoadTargetScene());
     }
 }

@@ -33,6 +33,7 @@ namespace UnityEngine
         public static void Frame(float seconds)
         {
             Time.Advance(seconds);
+            SceneManagement.SceneManager.LoadPending();
             foreach (var mb in behaviours.ToList())
             {
                 if (!mb.started && mb.awoken && mb.isActiveAndEnabled && !mb.destroyed)
@@ -83,7 +84,13 @@ namespace UnityEngine
             coroutines.Clear();
             Time.Reset();
             Application.Reset();
+            Resources.Reset();
+            SceneManagement.SceneManager.Reset();
+            Resetting?.Invoke();
         }
+
+        /// <summary>Stand-ins outside the engine clear what they recorded here.</summary>
+        internal static event Action Resetting;
 
         private static void Each(string message)
         {

@@ -1,0 +1,32 @@
+// Stand-in for UnityEngine.AudioSource: keeps its clip and play state (the sound itself is the device's work).
+namespace UnityEngine
+{
+    public class AudioSource : Behaviour
+    {
+        public AudioClip clip { get; set; }
+
+        public bool loop { get; set; }
+
+        public bool playOnAwake { get; set; } = true;
+
+        public bool isPlaying { get; private set; }
+
+        private bool paused;
+
+        public void Play() { isPlaying = true; paused = false; }
+
+        public void Stop() { isPlaying = paused = false; }
+
+        public void Pause()
+        {
+            paused = isPlaying;
+            isPlaying = false;
+        }
+
+        public void UnPause()
+        {
+            isPlaying |= paused;
+            paused = false;
+        }
+    }
+}
