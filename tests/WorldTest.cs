@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -26,6 +27,25 @@ namespace Talmenix.Tests
         {
             if (!savedSettings.ContainsKey(name)) savedSettings[name] = Environment.GetEnvironmentVariable(name);
             Environment.SetEnvironmentVariable(name, value);
+        }
+
+        protected static PointerEventData At(float x, float y)
+        {
+            return new PointerEventData(EventSystem.current) { position = new Vector2(x, y) };
+        }
+
+        /// <summary>Calls the handler on each active, enabled component of the object, as the EventSystem does.</summary>
+        protected static void Pointer<T>(GameObject target, Action<T> handler)
+        {
+            foreach (var component in target.GetComponents<T>())
+                if (!(component is Behaviour b) || b.isActiveAndEnabled) handler(component);
+        }
+
+        protected static GameObject Child(GameObject parent, string name, params Type[] components)
+        {
+            var child = new GameObject(name, components);
+            child.transform.SetParent(parent.transform, false);
+            return child;
         }
 
         public virtual void Dispose()

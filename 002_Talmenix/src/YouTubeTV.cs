@@ -38,7 +38,7 @@ public class YouTubeTV : MonoBehaviour, IPointerClickHandler {
 					BabySystem.OpenYouTubeWebView();
 				} else {
 					Debug.Log("没网络,不打开youtube");
-					TalmenixController.Instance.ShowMask();
+					MaskController.Show();
 				}
 			} else {
 				Debug.Log("播放视频列表");

@@ -55,12 +55,14 @@ namespace UnityEngine
                 else if (co.waitUntil == null || co.waitUntil()) Step(co);
             }
             Each("LateUpdate");
+            GUI.drawn.Clear();
             Each("OnGUI");
             foreach (var item in destroyQueue.Where(d => d.Value <= Time.time).ToList())
             {
                 destroyQueue.Remove(item);
                 DestroyNow(item.Key);
             }
+            Input.EndFrame();
         }
 
         /// <summary>Frames of step seconds until the given real seconds have passed.</summary>
@@ -85,6 +87,10 @@ namespace UnityEngine
             Time.Reset();
             Application.Reset();
             Resources.Reset();
+            Input.Reset();
+            GUI.Reset();
+            AndroidJavaClass.staticCalls.Clear();
+            Screen.SetResolution(1920, 1080, true);
             SceneManagement.SceneManager.Reset();
             Resetting?.Invoke();
         }

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Progress bar controller.
+/// </summary>
+public class ProgressBarController : MonoBehaviour
+{
+}
