@@ -41,6 +41,12 @@ namespace Talmenix.Tests
                 if (!(component is Behaviour b) || b.isActiveAndEnabled) handler(component);
         }
 
+        /// <summary>Equal as the engine compares vectors (within 1e-5).</summary>
+        protected static void Near(Vector3 expected, Vector3 actual)
+        {
+            Assert.True(expected == actual, actual + " is not " + expected);
+        }
+
         protected static GameObject Child(GameObject parent, string name, params Type[] components)
         {
             var child = new GameObject(name, components);

@@ -1,15 +1,15 @@
 using System.Collections.Generic;
 using BakingCommon;
-using ZALVENIA.Math;
+using LDFW.Math;
 using UnityEngine;
 
 public class WelcomeScenePathController : Singleton<WelcomeScenePathController>
 {
     public List<Transform> pathObject;
 
-    public ZALVENIAPath GemeratePath()
+    public LDFWPath GemeratePath()
     {
-        var ldfwpath = new ZALVENIAPath();
+        var ldfwpath = new LDFWPath();
 
         // An empty list throws here.
         ldfwpath.AddKeyFrame(pathObject[0].position, 0f);

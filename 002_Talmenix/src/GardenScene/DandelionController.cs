@@ -1,6 +1,5 @@
 using UnityEngine;
 using DG.Tweening;
-using LDFW.Lib;
 using BakingCommon;
 
 namespace GardenScene {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using LDFW.Lib;
 using LDFW.Math;
 using BakingCommon;
 
@@ -45,7 +44,7 @@ namespace GardenScene {
                     }
                 } else {
                     //if start position is behind the closest path point, include that point first
-                    if(startPointIndex < pathPointList.Count - 2 && Vector3.Dot(pathPointList[startPointIndex].position - startPosition, pathPointList[startPointIndex + 1].position - pathPointList[startPointIndex].position) > 0) {
+                    if(startPointIndex < pathPointList.Count - 1 && Vector3.Dot(pathPointList[startPointIndex].position - startPosition, pathPointList[startPointIndex + 1].position - pathPointList[startPointIndex].position) > 0) {
                         points.Add(pathPointList[startPointIndex].position);
                     }
 

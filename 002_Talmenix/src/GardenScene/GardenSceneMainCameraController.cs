@@ -1,6 +1,5 @@
 using UnityEngine;
 using DG.Tweening;
-using LDFW.UI;
 using LDFW.Tweener;
 using BakingCommon;
 

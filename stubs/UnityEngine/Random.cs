@@ -1,0 +1,20 @@
+// Stand-in for UnityEngine.Random: the int range excludes its maximum, the float range includes it.
+namespace UnityEngine
+{
+    public static class Random
+    {
+        private static System.Random random = new System.Random();
+
+        public static void InitState(int seed) { random = new System.Random(seed); }
+
+        public static int Range(int minInclusive, int maxExclusive)
+        {
+            return maxExclusive <= minInclusive ? minInclusive : random.Next(minInclusive, maxExclusive);
+        }
+
+        public static float Range(float minInclusive, float maxInclusive)
+        {
+            return minInclusive + (float)random.NextDouble() * (maxInclusive - minInclusive);
+        }
+    }
+}
