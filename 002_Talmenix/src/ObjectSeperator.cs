@@ -60,6 +60,7 @@ public class ObjectSeperator : MonoBehaviour
 				// A single piece is only a copy of the whole, so it is thrown away.
 				Destroy(components[0]);
 			}
+			return returnData;
 		}
 		
 		else

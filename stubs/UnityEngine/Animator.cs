@@ -7,6 +7,15 @@ namespace UnityEngine
     public class Animator : Behaviour
     {
         private readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
+        private AnimatorStateInfo state;
+
+        /// <summary>Jumps to the state at the normalized time (0 is its start).</summary>
+        public void Play(string stateName, int layer, float normalizedTime)
+        {
+            state = new AnimatorStateInfo { name = stateName, normalizedTime = normalizedTime };
+        }
+
+        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) { return state; }
 
         public void SetTrigger(string name) { parameters[name] = true; }
 

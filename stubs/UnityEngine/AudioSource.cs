@@ -13,6 +13,11 @@ namespace UnityEngine
 
         private bool paused;
 
+        /// <summary>Host side: the clips played once through PlayOneShot.</summary>
+        public readonly System.Collections.Generic.List<AudioClip> oneShots = new System.Collections.Generic.List<AudioClip>();
+
+        public void PlayOneShot(AudioClip clip) { oneShots.Add(clip); }
+
         public void Play() { isPlaying = true; paused = false; }
 
         public void Stop() { isPlaying = paused = false; }

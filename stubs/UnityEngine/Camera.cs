@@ -1,9 +1,36 @@
-// Stand-in for UnityEngine.Camera: a view with its pose (its transform) and field of view; drawing is
-// the renderer's work.
+// Stand-in for UnityEngine.Camera: a perspective view from its transform's pose with its field of
+// view over the Screen's size; drawing is the renderer's work. Camera.main is the first enabled
+// camera tagged "MainCamera".
+using System.Linq;
+
 namespace UnityEngine
 {
     public class Camera : Behaviour
     {
         public float fieldOfView { get; set; } = 60f;
+
+        public static Camera main
+        {
+            get { return FindObjectsOfType<Camera>().FirstOrDefault(c => c.enabled && c.CompareTag("MainCamera")); }
+        }
+
+        /// <summary>The point at depth position.z along the view through the screen point.</summary>
+        public Vector3 ScreenToWorldPoint(Vector3 position)
+        {
+            return transform.position + transform.rotation * (ViewDirection(position) * position.z);
+        }
+
+        public Ray ScreenPointToRay(Vector3 position)
+        {
+            return new Ray(transform.position, transform.rotation * ViewDirection(position));
+        }
+
+        /// <summary>In the camera's space, the direction through the screen point, one unit deep.</summary>
+        private Vector3 ViewDirection(Vector3 screen)
+        {
+            float tan = Mathf.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad);
+            float aspect = (float)Screen.width / Screen.height;
+            return new Vector3((screen.x / Screen.width * 2 - 1) * tan * aspect, (screen.y / Screen.height * 2 - 1) * tan, 1);
+        }
     }
 }

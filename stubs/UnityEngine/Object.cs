@@ -58,6 +58,11 @@ namespace UnityEngine
             var map = new Dictionary<Object, Object>();
             var clone = CloneTree(source, parent, map);
             clone.name = source.name + "(Clone)";
+            if (parent == null)
+            {
+                clone.transform.position = source.transform.position;
+                clone.transform.rotation = source.transform.rotation;
+            }
             foreach (var pair in map.ToList())
                 if (pair.Key is Component && !(pair.Key is Transform)) CopySerializedFields(pair.Key, pair.Value, map);
             if (clone.activeInHierarchy) Host.Activate(clone);

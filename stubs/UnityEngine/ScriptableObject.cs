@@ -12,7 +12,14 @@ namespace UnityEngine
         }
     }
 
-    public struct AnimatorStateInfo { }
+    public struct AnimatorStateInfo
+    {
+        internal string name;
+
+        public float normalizedTime { get; internal set; }
+
+        public bool IsName(string name) { return this.name == name; }
+    }
 
     public abstract class StateMachineBehaviour : ScriptableObject
     {

@@ -338,10 +338,14 @@ namespace KitchenScene
 			var radianAngle = Mathf.Atan((start.y - end.y) / (start.x - end.x));
 			float angle = Mathf.Rad2Deg * radianAngle;
 			// Atan only covers -90..90, so when start is left of end, 180 is added to reach the
-			// opposite half. Results with start right of and below end stay negative, down to -90.
+			// opposite half; with start right of and below end, 360 is added.
 			if ((start.y - end.y) > 0 && (start.x - end.x) < 0 || (start.y - end.y) < 0 && (start.x - end.x) < 0)
 			{
 				angle += 180;
+			}
+			else if (angle < 0)
+			{
+				angle += 360;
 			}
 
 			return angle;

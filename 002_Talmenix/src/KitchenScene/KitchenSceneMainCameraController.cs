@@ -219,6 +219,9 @@ namespace KitchenScene
             if (this.pastryMoldGunOperationCake != null) {
                 this.pastryMoldGunOperationCake.enabled = false;
             }
+            if (this.pastryMoldGunOperationZoomIn != null) {
+                this.pastryMoldGunOperationZoomIn.enabled = false;
+            }
             if (this.donutDoughShaping != null) {
                 this.donutDoughShaping.enabled = false;
             }
@@ -453,10 +456,6 @@ namespace KitchenScene
         {
             return TweenCamera(pastryMoldGunOperationCake, tweenTime == 0f? cameraMoveTime:tweenTime);
         }
-        /// <summary>
-        /// The camera targeted here is not among those disabled in Awake, so its enabled state is
-        /// whatever the scene set up.
-        /// </summary>
         public float MoveToPastryMoldGunOperationZoomInCamera(float tweenTime = 0.5f)
         {
             return TweenCamera(pastryMoldGunOperationZoomIn, tweenTime == 0f? cameraMoveTime:tweenTime);
