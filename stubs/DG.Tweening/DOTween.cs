@@ -83,28 +83,12 @@ namespace DG.Tweening
     {
         public static Tweener DOMove(this Transform target, Vector3 endValue, float duration, bool snapping = false)
         {
-            var from = Vector3.zero;
-            var to = Vector3.zero;
-            return DOTween.Add(new Tweener
-            {
-                target = target,
-                duration = duration,
-                setup = relative => { from = target.position; to = relative ? from + endValue : endValue; },
-                apply = e => target.position = Vector3.LerpUnclamped(from, to, e)
-            });
+            return DOTween.To(target, () => target.position, v => target.position = v, endValue, duration);
         }
 
         public static Tweener DOScale(this Transform target, Vector3 endValue, float duration)
         {
-            var from = Vector3.zero;
-            var to = Vector3.zero;
-            return DOTween.Add(new Tweener
-            {
-                target = target,
-                duration = duration,
-                setup = relative => { from = target.localScale; to = relative ? from + endValue : endValue; },
-                apply = e => target.localScale = Vector3.LerpUnclamped(from, to, e)
-            });
+            return DOTween.To(target, () => target.localScale, v => target.localScale = v, endValue, duration);
         }
     }
 
@@ -118,7 +102,21 @@ namespace DG.Tweening
             Host.Resetting += tweens.Clear;
         }
 
-        internal static Tweener Add(Tweener tween)
+        /// <summary>A tween of the target's value from what it is when the tween starts to endValue.</summary>
+        internal static Tweener To(UnityEngine.Object target, Func<Vector3> getter, Action<Vector3> setter, Vector3 endValue, float duration)
+        {
+            var from = Vector3.zero;
+            var to = Vector3.zero;
+            return Add(new Tweener
+            {
+                target = target,
+                duration = duration,
+                setup = relative => { from = getter(); to = relative ? from + endValue : endValue; },
+                apply = e => setter(Vector3.LerpUnclamped(from, to, e))
+            });
+        }
+
+        private static Tweener Add(Tweener tween)
         {
             if (runner == null)
             {

@@ -19,10 +19,6 @@ namespace UnityEngine
 
         public void SetTrigger(string name) { parameters[name] = true; }
 
-        public void ResetTrigger(string name) { parameters.Remove(name); }
-
-        public void SetBool(string name, bool value) { parameters[name] = value; }
-
         public bool GetBool(string name) { return parameters.TryGetValue(name, out var v) && (bool)v; }
 
         public void SetInteger(string name, int value) { parameters[name] = value; }

@@ -14,8 +14,6 @@ namespace UnityEngine
 
         public int frequency { get; private set; }
 
-        public float length { get { return frequency == 0 ? 0 : (float)samples / frequency; } }
-
         public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
         {
             return new AudioClip { name = name, samples = lengthSamples, channels = channels, frequency = frequency, data = new float[lengthSamples * channels] };

@@ -64,8 +64,8 @@ namespace UnityEngine
                     continue;
                 }
                 float t1 = (min[axis] - o[axis]) / d[axis], t2 = (max[axis] - o[axis]) / d[axis];
-                enter = Mathf.Max(enter, Mathf.Min(t1, t2));
-                exit = Mathf.Min(exit, Mathf.Max(t1, t2));
+                enter = Mathf.Max(enter, System.Math.Min(t1, t2));
+                exit = System.Math.Min(exit, Mathf.Max(t1, t2));
             }
             if (enter <= 0 || enter > exit) return false;
             hitInfo = new RaycastHit { point = ray.GetPoint(enter), distance = enter, collider = this };

@@ -58,15 +58,9 @@ namespace UnityEngine
 
         public void CancelInvoke() { Host.CancelInvoke(this, null); }
 
-        public bool IsInvoking(string methodName) { return Host.IsInvoking(this, methodName); }
-
         public Coroutine StartCoroutine(IEnumerator routine) { return Host.StartCoroutine(this, routine); }
 
-        public void StopCoroutine(Coroutine routine) { Host.StopCoroutines(this, routine); }
-
         public void StopAllCoroutines() { Host.StopCoroutines(this, null); }
-
-        public static void print(object message) { Debug.Log(message); }
     }
 
     /// <summary>A running routine; yield it to wait until it ends.</summary>

@@ -9,10 +9,6 @@ namespace UnityEngine
 
         public static void Log(object message, Object context) { Application.Log(message, LogType.Log); }
 
-        public static void LogWarning(object message) { Application.Log(message, LogType.Warning); }
-
         public static void LogError(object message) { Application.Log(message, LogType.Error); }
-
-        public static void LogException(Exception exception) { Application.Log(exception, LogType.Exception); }
     }
 }

@@ -40,8 +40,6 @@ namespace UnityEngine
 
         public string tag { get; set; } = "Untagged";
 
-        public int layer { get; set; }
-
         public bool activeSelf { get { return activeSelfValue; } }
 
         public bool activeInHierarchy

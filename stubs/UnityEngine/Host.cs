@@ -214,11 +214,6 @@ namespace UnityEngine
             invokes.RemoveAll(i => i.target == target && (method == null || i.method == method));
         }
 
-        internal static bool IsInvoking(MonoBehaviour target, string method)
-        {
-            return invokes.Any(i => i.target == target && i.method == method);
-        }
-
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
         {
             var co = new Coroutine(owner, routine);

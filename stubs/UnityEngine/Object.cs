@@ -47,11 +47,7 @@ namespace UnityEngine
 
         public static T Instantiate<T>(T original) where T : Object { return (T)Instantiate((Object)original, null); }
 
-        public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)Instantiate((Object)original, parent); }
-
-        public static Object Instantiate(Object original) { return Instantiate(original, null); }
-
-        public static Object Instantiate(Object original, Transform parent)
+        private static Object Instantiate(Object original, Transform parent)
         {
             if (original == null) throw new ArgumentException("The Object you want to instantiate is null.");
             var source = original as GameObject ?? ((Component)original).gameObject;

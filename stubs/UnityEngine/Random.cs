@@ -11,10 +11,5 @@ namespace UnityEngine
         {
             return maxExclusive <= minInclusive ? minInclusive : random.Next(minInclusive, maxExclusive);
         }
-
-        public static float Range(float minInclusive, float maxInclusive)
-        {
-            return minInclusive + (float)random.NextDouble() * (maxInclusive - minInclusive);
-        }
     }
 }

@@ -5,10 +5,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public class AsyncOperation
-    {
-        public bool isDone { get { return true; } }
-    }
+    public class AsyncOperation { }
 
     public static class Resources
     {

@@ -13,8 +13,6 @@ namespace UnityEngine
 
         public static float time { get { return (float)gameTime; } }
 
-        public static float unscaledTime { get { return (float)realTime; } }
-
         public static float realtimeSinceStartup { get { return (float)realTime; } }
 
         public static int frameCount { get; private set; }
