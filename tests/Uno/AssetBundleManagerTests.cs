@@ -84,7 +84,8 @@ namespace Talmenix.Tests.Uno
             var before = packages.Data;
 
             Assert.False(packages.LoadFromText("{ not json"));
-            Assert.Throws<FileNotFoundException>(() => packages.Load(Path.Combine(folder, "missing.json")));
+            Assert.False(packages.Load(Path.Combine(folder, "missing.json")));
+            Assert.Equal(string.Empty, packages.Md5String);
             Assert.Same(before, packages.Data);
         }
 

@@ -6,10 +6,14 @@ namespace Talmenix.Uno
 	public static class FileHelper
 	{
 		/// <summary>
-		/// MD5 of a file's bytes.
+		/// MD5 of a file's bytes; empty when there is no such file.
 		/// </summary>
 		public static string GetMd5(string filePath)
 		{
+			if (!File.Exists(filePath))
+			{
+				return string.Empty;
+			}
 			return BBFileUtil.GetMD5Hash(File.ReadAllBytes(filePath));
 		}
 
