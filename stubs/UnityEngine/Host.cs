@@ -27,7 +27,7 @@ namespace UnityEngine
             public double due;
         }
 
-        internal static List<GameObject> Objects { get { return objects.Where(go => !go.destroyed).ToList(); } }
+        internal static List<GameObject> Objects { get { return objects.ToList(); } }
 
         /// <summary>One frame of the given real seconds (game time moves by seconds x Time.timeScale).</summary>
         public static void Frame(float seconds)

@@ -37,7 +37,6 @@ namespace Talmenix.Uno
 
 		public void Disable()
 		{
-			StopAllCoroutines();
 			IsRunning = false;
 			targetCoroutine = null;
 			thisObject = null;

@@ -63,7 +63,8 @@ namespace Talmenix.ParentCenter{
 		}
 
 		private static bool IsBedTime(){
-			var now = DateTime.Now.Hour * 60 + DateTime.Now.Minute;
+			var clock = DateTime.Now;
+			var now = clock.Hour * 60 + clock.Minute;
 			if (SleepBegin.TotalMinutes <= SleepEnd.TotalMinutes){
 				return now >= SleepBegin.TotalMinutes && now < SleepEnd.TotalMinutes;
 			}
