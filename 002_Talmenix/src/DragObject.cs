@@ -29,18 +29,30 @@ public class DragObject : MonoBehaviour,IPointerDownHandler,IPointerUpHandler ,I
         this.mainCamera = camera;
         this.draggingCollider = drag;
         this.targetCollider = target;
+        isInitiated = true;
     }
 
     public void OnDrag(PointerEventData eventData)
     {
+        if (isDragging)
+        {
+            float distanceToCamera = Vector3.Dot(transform.position - mainCamera.transform.position, mainCamera.transform.forward);
+            transform.position = mainCamera.ScreenToWorldPoint(new Vector3(eventData.position.x, eventData.position.y, distanceToCamera));
+        }
     }
 
     public void OnPointerDown(PointerEventData eventData)
     {
+        RaycastHit hit;
+        if (isInitiated && draggingCollider.Raycast(mainCamera.ScreenPointToRay(eventData.position), out hit, float.PositiveInfinity))
+        {
+            isDragging = true;
+        }
     }
 
     public void OnPointerUp(PointerEventData eventData)
     {
+        isDragging = false;
     }
     #endregion
 }

@@ -38,6 +38,7 @@ public class YouTubeTV : MonoBehaviour, IPointerClickHandler {
 					BabySystem.OpenYouTubeWebView();
 				} else {
 					Debug.Log("没网络,不打开youtube");
+					MaskController.ShowMaskBack = MaskController.Hide;
 					MaskController.Show();
 				}
 			} else {

@@ -132,6 +132,22 @@ namespace Talmenix.Tests.UI
         }
 
         [Fact]
+        public void OfflineYouTubeMaskIsPassedByTheHoldAndShowsAgainOnTheNextTap()
+        {
+            Setting("TALMENIX_NETWORK", "none");
+            var tv = StartTv();
+            for (int tap = 0; tap < 2; tap++)
+            {
+                Tap(tv);
+                Assert.True(Mask.gameObject.activeInHierarchy && Mask.maskTransform.gameObject.activeInHierarchy);
+                Pointer<IPointerDownHandler>(Mask.longPressHandler.gameObject, h => h.OnPointerDown(At(5, 5)));
+                Host.Run(3.1f);
+                Pointer<IPointerUpHandler>(Mask.longPressHandler.gameObject, h => h.OnPointerUp(At(5, 5)));
+                Assert.False(Mask.gameObject.activeInHierarchy);
+            }
+        }
+
+        [Fact]
         public void YouTubeTvFollowsPlatformChannelLanguageAndNetwork()
         {
             Setting("TALMENIX_NETWORK", "none");

@@ -133,13 +133,28 @@ namespace Talmenix.Tests.UI
             var ui = new GameObject("ui").AddComponent<UIController>();
             ui.progressBarController = new GameObject("bar").AddComponent<ProgressBarController>();
             Assert.Same(ui, UIController.Instance);
+        }
 
-            var drag = new GameObject("drag").AddComponent<DragObject>();
-            drag.Init(new GameObject("a").AddComponent<Collider>(), new GameObject("b").AddComponent<Collider>(), new GameObject("c").AddComponent<Camera>());
-            Pointer<IPointerDownHandler>(drag.gameObject, h => h.OnPointerDown(At(0, 0)));
-            Pointer<IDragHandler>(drag.gameObject, h => h.OnDrag(At(1, 0)));
-            Pointer<IPointerUpHandler>(drag.gameObject, h => h.OnPointerUp(At(1, 0)));
-            Assert.Equal(Vector3.zero, drag.transform.position);
+        [Fact]
+        public void DragObjectFollowsThePointerOnlyWhenPressedOnItsCollider()
+        {
+            var camera = new GameObject("camera").AddComponent<Camera>();
+            camera.transform.position = new Vector3(0, 0, -10);
+            var box = new GameObject("box");
+            var drag = box.AddComponent<DragObject>();
+            drag.Init(box.AddComponent<BoxCollider>(), null, camera);
+
+            Pointer<IPointerDownHandler>(box, h => h.OnPointerDown(At(100, 100)));
+            Pointer<IDragHandler>(box, h => h.OnDrag(At(200, 100)));
+            Pointer<IPointerUpHandler>(box, h => h.OnPointerUp(At(200, 100)));
+            Near(Vector3.zero, box.transform.position);
+
+            Pointer<IPointerDownHandler>(box, h => h.OnPointerDown(At(960, 540)));
+            Pointer<IDragHandler>(box, h => h.OnDrag(At(1200, 700)));
+            Near(camera.ScreenToWorldPoint(new Vector3(1200, 700, 10)), box.transform.position);
+            Pointer<IPointerUpHandler>(box, h => h.OnPointerUp(At(1200, 700)));
+            Pointer<IDragHandler>(box, h => h.OnDrag(At(100, 100)));
+            Near(camera.ScreenToWorldPoint(new Vector3(1200, 700, 10)), box.transform.position);
         }
     }
 }

@@ -67,6 +67,7 @@ namespace Talmenix.BabyModule
             }
             // Relies on the loaded prefab's Awake setting instance during Instantiate; if the
             // prefab lacks this component, instance stays null here.
+            instance.gameObject.SetActive(true);
             instance.longPressHandler.Show(instance.ShowMaskCallBack);
             instance.ShowMask();
         }
@@ -134,10 +135,6 @@ namespace Talmenix.BabyModule
             }
         }
 
-        /// <summary>
-        /// Hide deactivates the whole object while Show only reactivates maskTransform, so Show
-        /// after Hide depends on maskTransform not being this object.
-        /// </summary>
         public static void Hide()
         {
             if (instance != null)
