@@ -4,6 +4,7 @@
 using System;
 using System.Globalization;
 using Talmenix.ParentCenter;
+using Talmenix.ParentCenter.Core;
 using UnityEngine;
 
 public static class Program
@@ -22,6 +23,11 @@ public static class Program
         var restTime = Environment.GetEnvironmentVariable("TALMENIX_REST_TIME");
         if (!string.IsNullOrEmpty(playTime)) ParentCenterTimer.PlayTime = float.Parse(playTime, CultureInfo.InvariantCulture);
         if (!string.IsNullOrEmpty(restTime)) ParentCenterTimer.RestTime = float.Parse(restTime, CultureInfo.InvariantCulture);
+        // Its bed time, HH:MM on the local clock.
+        var sleepBegin = Environment.GetEnvironmentVariable("TALMENIX_SLEEP_BEGIN");
+        var sleepEnd = Environment.GetEnvironmentVariable("TALMENIX_SLEEP_END");
+        if (!string.IsNullOrEmpty(sleepBegin)) ParentCenterTimer.SleepBegin = ClockTime(sleepBegin);
+        if (!string.IsNullOrEmpty(sleepEnd)) ParentCenterTimer.SleepEnd = ClockTime(sleepEnd);
 
         Application.logMessageReceived += (message, stack, type) => Print(type + ": " + message);
         UnityEngine.SceneManagement.SceneManager.sceneLoaded += (loaded, mode) => Print("scene loaded: " + loaded.name);
@@ -39,6 +45,12 @@ public static class Program
         }
         Print("current scene: " + global::SceneManager.Instance.currentScene + ", timeScale " + Time.timeScale);
         return 0;
+    }
+
+    private static PCTime ClockTime(string text)
+    {
+        var time = TimeSpan.ParseExact(text, "hh\\:mm", CultureInfo.InvariantCulture);
+        return new PCTime(time.Hours, time.Minutes);
     }
 
     private static void Print(string line)

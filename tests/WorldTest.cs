@@ -10,17 +10,23 @@ namespace Talmenix.Tests
 {
     /// <summary>
     /// Each test starts from an empty engine world, keeps what the game logged and puts back the
-    /// settings (environment variables) it changed.
+    /// settings (environment variables) it changed. A script's exception that the test did not take
+    /// out of Exceptions fails it.
     /// </summary>
     public abstract class WorldTest : IDisposable
     {
         protected readonly List<string> Logged = new List<string>();
+        protected readonly List<string> Exceptions = new List<string>();
         private readonly Dictionary<string, string> savedSettings = new Dictionary<string, string>();
 
         protected WorldTest()
         {
             Host.Reset();
-            Application.logMessageReceived += (message, stack, type) => Logged.Add(message);
+            Application.logMessageReceived += (message, stack, type) =>
+            {
+                Logged.Add(message);
+                if (type == LogType.Exception) Exceptions.Add(message);
+            };
         }
 
         protected void Setting(string name, string value)
@@ -58,6 +64,7 @@ namespace Talmenix.Tests
         {
             foreach (var setting in savedSettings) Environment.SetEnvironmentVariable(setting.Key, setting.Value);
             Host.Reset();
+            Assert.Empty(Exceptions);
         }
     }
 }

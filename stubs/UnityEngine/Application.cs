@@ -16,9 +16,9 @@ namespace UnityEngine
 
         public static event LogCallback logMessageReceived;
 
-        internal static void Log(object message, LogType type)
+        internal static void Log(object message, LogType type, string stackTrace = "")
         {
-            logMessageReceived?.Invoke(message == null ? "Null" : message.ToString(), string.Empty, type);
+            logMessageReceived?.Invoke(message == null ? "Null" : message.ToString(), stackTrace, type);
         }
 
         internal static void Reset()

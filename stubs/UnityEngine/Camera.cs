@@ -1,6 +1,6 @@
 // Stand-in for UnityEngine.Camera: a perspective view from its transform's pose with its field of
-// view over the Screen's size; drawing is the renderer's work. Camera.main is the first enabled
-// camera tagged "MainCamera".
+// view over the Screen's size, or an orthographic one orthographicSize high (half the screen's
+// height); drawing is the renderer's work. Camera.main is the first enabled camera tagged "MainCamera".
 using System.Linq;
 
 namespace UnityEngine
@@ -8,6 +8,10 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         public float fieldOfView { get; set; } = 60f;
+
+        public bool orthographic { get; set; }
+
+        public float orthographicSize { get; set; } = 5f;
 
         public static Camera main
         {
@@ -17,12 +21,21 @@ namespace UnityEngine
         /// <summary>The point at depth position.z along the view through the screen point.</summary>
         public Vector3 ScreenToWorldPoint(Vector3 position)
         {
+            if (orthographic) return transform.position + transform.rotation * (OrthographicOffset(position) + Vector3.forward * position.z);
             return transform.position + transform.rotation * (ViewDirection(position) * position.z);
         }
 
         public Ray ScreenPointToRay(Vector3 position)
         {
+            if (orthographic) return new Ray(transform.position + transform.rotation * OrthographicOffset(position), transform.forward);
             return new Ray(transform.position, transform.rotation * ViewDirection(position));
+        }
+
+        /// <summary>In the camera's space, the screen point on the orthographic view's plane.</summary>
+        private Vector3 OrthographicOffset(Vector3 screen)
+        {
+            float aspect = (float)Screen.width / Screen.height;
+            return new Vector3((screen.x / Screen.width * 2 - 1) * orthographicSize * aspect, (screen.y / Screen.height * 2 - 1) * orthographicSize, 0);
         }
 
         /// <summary>In the camera's space, the direction through the screen point, one unit deep.</summary>

@@ -1,13 +1,13 @@
 // Stand-in for the Unity player loop. The host (the example, the tests) drives it: Frame(seconds)
 // advances time and runs Start, Update, Invoke, coroutines, LateUpdate and OnGUI, then the queued
-// Destroy calls; Reset empties the whole world. Messages are found by name through reflection on the
+// Destroy calls; Reset empties the whole world. A script's exception is logged (LogType.Exception)
+// and the frame goes on. Messages are found by name through reflection on the
 // component's own class and its bases, private ones too.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
 
 namespace UnityEngine
 {
@@ -188,8 +188,14 @@ namespace UnityEngine
             }
             catch (TargetInvocationException e)
             {
-                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                LogException(e.InnerException);
             }
+        }
+
+        /// <summary>As the engine does with a script's exception: logs it and goes on.</summary>
+        private static void LogException(Exception e)
+        {
+            Application.Log(e.GetType().Name + ": " + e.Message, LogType.Exception, e.StackTrace);
         }
 
         private static MethodInfo FindMethod(Type type, string name)
@@ -240,7 +246,18 @@ namespace UnityEngine
             while (!co.done)
             {
                 var top = co.stack.Peek();
-                if (!top.MoveNext())
+                bool moved;
+                try
+                {
+                    moved = top.MoveNext();
+                }
+                catch (Exception e)
+                {
+                    LogException(e);
+                    Finish(co);
+                    return;
+                }
+                if (!moved)
                 {
                     co.stack.Pop();
                     if (co.stack.Count == 0) Finish(co);

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -23,6 +24,23 @@ namespace Talmenix.Tests.Framework
             Assert.Contains("b: 1,4,9", Logged);
             Assert.DoesNotContain("not a patch", Logged);
             Assert.True(hotfix != null);
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void APatchThatDoesNotParseIsLoggedAndTheSceneStillLoads()
+        {
+            var folder = Directory.CreateTempSubdirectory("patches").FullName;
+            File.WriteAllText(Path.Combine(folder, "a.lua"), "print((");
+            Setting("TALMENIX_PATCH_PATH", folder);
+            new GameObject("hotfix").AddComponent<LuaHotfix>();
+            SceneManager.Instance.LoadScene(SceneType.Kitchen);
+
+            Host.Run(1.6f);
+
+            Assert.StartsWith("SyntaxErrorException: ", Exceptions.Single());
+            Exceptions.Clear();
+            Assert.Equal(SceneType.Kitchen, SceneManager.Instance.currentScene);
             Directory.Delete(folder, true);
         }
 

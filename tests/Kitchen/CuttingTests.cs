@@ -19,7 +19,9 @@ namespace Talmenix.Tests.Kitchen
 
         public CuttingTests()
         {
-            new GameObject("ui camera", typeof(Camera)).AddComponent<KitchenSceneUICameraController>();
+            var uiCamera = new GameObject("ui camera").AddComponent<Camera>();
+            uiCamera.orthographic = true;
+            uiCamera.gameObject.AddComponent<KitchenSceneUICameraController>();
             var canvas = new GameObject("canvas", typeof(RectTransform));
             var rect = (RectTransform)canvas.transform;
             rect.anchorMin = Vector2.zero;
@@ -109,7 +111,12 @@ namespace Talmenix.Tests.Kitchen
         {
             var heard = new List<string>();
             cutting.InitFreeCutUI((from, to) => heard.Add("cut " + from + " " + to));
-            Swipe(overlays[3], new Vector2(100, 100), new Vector2(500, 500));
+            Pointer<IPointerDownHandler>(overlays[3], h => h.OnPointerDown(At(100, 100)));
+            Assert.True(cutting.cutLineEffect.gameObject.activeSelf);
+            Pointer<IDragHandler>(overlays[3], h => h.OnDrag(At(300, 300)));
+            // The orthographic view is 10 high and 10 x 16/9 wide around the camera.
+            Near(new Vector3(-55f / 9, -20f / 9, 0), cutting.cutLineEffect.position);
+            Pointer<IPointerUpHandler>(overlays[3], h => h.OnPointerUp(At(500, 500)));
             Assert.False(cutting.cutLineEffect.gameObject.activeSelf);
 
             cutting.TurnOnDragUI(at => heard.Add("drag " + at), at => heard.Add("drop " + at));

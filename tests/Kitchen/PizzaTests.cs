@@ -46,8 +46,9 @@ namespace Talmenix.Tests.Kitchen
             brush.OnPointerDown(At(pickUp.x, pickUp.y));
             Assert.False(brush.isDragging);
             brush.selfCollider.enabled = true;
+            Input.mousePosition = pickUp;
             brush.OnPointerDown(At(pickUp.x, pickUp.y));
-            foreach (var x in new[] { -0.6f, -0.3f, 0f, 0.3f, 0.6f })
+            foreach (var x in new[] { 0.6f, 0.3f, 0f, -0.3f, -0.6f })
             {
                 var at = Screen(new Vector3(x, 0, 2));
                 Input.mousePosition = at;
@@ -63,7 +64,8 @@ namespace Talmenix.Tests.Kitchen
                 Assert.Equal(new Color(1, 0.8f, 0.2f), slice.GetComponent<Renderer>().material.color);
                 Near(Vector3.one * 1.1f, slice.transform.localScale);
             });
-            Assert.True(brushObject.GetComponent<Animator>().GetBool("right"));
+            var animator = brushObject.GetComponent<Animator>();
+            Assert.True(animator.GetBool("left") && !animator.GetBool("right") && !animator.GetBool("loop"));
             Assert.Equal("Sounds/05017_1", brushObject.GetComponent<AudioSource>().clip.name);
 
             brush.OnPointerUp(At(0, 0));

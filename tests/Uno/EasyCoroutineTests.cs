@@ -53,6 +53,28 @@ namespace Talmenix.Tests.Uno
             Assert.Equal(new[] { "owner0", "second0", "id0", "destroyed0", "other0", "other1", "other2" }, steps);
         }
 
+        private IEnumerator EveryFrame()
+        {
+            while (true)
+            {
+                steps.Add("tick");
+                yield return null;
+            }
+        }
+
+        [Fact]
+        public void RoutinesBeyondWhatThePoolKeepsStopWithTheirOwnerToo()
+        {
+            var owner = new object();
+            for (int i = 0; i < 25; i++) EasyCoroutine.Instance.StartCoroutine(owner, EveryFrame());
+            steps.Clear();
+
+            EasyCoroutine.Instance.StopCoroutine(owner);
+            Host.Run(0.3f);
+
+            Assert.Empty(steps);
+        }
+
         [Fact]
         public void RoutineWithoutAnOwnerIsRefused()
         {

@@ -39,12 +39,12 @@ namespace Talmenix.Uno
 		/// </summary>
 		public void Set(T item)
 		{
+			_onSet(item);
 			if (_free.Count >= _maxSize)
 			{
 				UnityEngine.Object.Destroy(item.gameObject);
 				return;
 			}
-			_onSet(item);
 			_free.Push(item);
 		}
 

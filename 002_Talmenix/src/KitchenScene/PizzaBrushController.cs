@@ -162,6 +162,7 @@ namespace KitchenScene
             if (!isDragging && selfCollider.enabled)
             {
                 isDragging = true;
+                lastMousePosition = Input.mousePosition;
                 initialPosition = transform.position;
                 distanceToCamera = (transform.position - mainCamera.transform.position).magnitude;
                 // Disabled while held so the raycasts in Update pass through the brush itself.
