@@ -5,8 +5,6 @@ namespace UnityEngine.UI
     {
         public Sprite sprite { get; set; }
 
-        public Color color { get; set; } = Color.white;
-
         public float fillAmount { get; set; } = 1f;
     }
 }

@@ -2,7 +2,7 @@
 // that Debug raises.
 namespace UnityEngine
 {
-    public enum LogType { Error, Assert, Warning, Log, Exception }
+    public enum LogType { Error, Log, Exception }
 
     public static class Application
     {

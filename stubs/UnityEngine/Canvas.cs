@@ -10,7 +10,7 @@ namespace UnityEngine
         public static void ForceUpdateCanvases() { }
     }
 
-    public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
+    public enum TextAnchor { UpperLeft, MiddleLeft, MiddleCenter, LowerCenter }
 
     public class GUIStyleState
     {

@@ -16,15 +16,9 @@ namespace UnityEngine
 
         public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 
-        public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
-
         public bool CompareTag(string value) { return gameObject.tag == value; }
 
-        public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
-
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
-
-        public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
 
         public T GetComponentInChildren<T>(bool includeInactive = false) { return gameObject.GetComponentInChildren<T>(includeInactive); }
 
@@ -56,8 +50,6 @@ namespace UnityEngine
 
         public void CancelInvoke(string methodName) { Host.CancelInvoke(this, methodName); }
 
-        public void CancelInvoke() { Host.CancelInvoke(this, null); }
-
         public Coroutine StartCoroutine(IEnumerator routine) { return Host.StartCoroutine(this, routine); }
 
         public void StopAllCoroutines() { Host.StopCoroutines(this, null); }
@@ -85,12 +77,5 @@ namespace UnityEngine
     {
         internal readonly float seconds;
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
-    }
-
-    /// <summary>Waits in real time, whatever the time scale.</summary>
-    public sealed class WaitForSecondsRealtime : YieldInstruction
-    {
-        internal readonly float seconds;
-        public WaitForSecondsRealtime(float time) { seconds = time; }
     }
 }

@@ -36,8 +36,6 @@ namespace UnityEngine
 
         public Transform transform { get; private set; }
 
-        public GameObject gameObject { get { return this; } }
-
         public string tag { get; set; } = "Untagged";
 
         public bool activeSelf { get { return activeSelfValue; } }
@@ -51,8 +49,6 @@ namespace UnityEngine
                 return parent == null ? !isAsset : parent.gameObject.activeInHierarchy;
             }
         }
-
-        public bool CompareTag(string value) { return tag == value; }
 
         public void SetActive(bool value)
         {

@@ -279,11 +279,6 @@ namespace UnityEngine
                     double until = Time.timeAsDouble + wait.seconds;
                     co.waitUntil = () => Time.timeAsDouble >= until - 1e-6;
                 }
-                else if (yielded is WaitForSecondsRealtime real)
-                {
-                    double until = Time.realtimeAsDouble + real.seconds;
-                    co.waitUntil = () => Time.realtimeAsDouble >= until - 1e-6;
-                }
                 else
                 {
                     int next = Time.frameCount + 1;

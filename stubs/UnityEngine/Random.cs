@@ -1,11 +1,9 @@
-// Stand-in for UnityEngine.Random: the int range excludes its maximum, the float range includes it.
+// Stand-in for UnityEngine.Random: the int range excludes its maximum.
 namespace UnityEngine
 {
     public static class Random
     {
         private static System.Random random = new System.Random();
-
-        public static void InitState(int seed) { random = new System.Random(seed); }
 
         public static int Range(int minInclusive, int maxExclusive)
         {

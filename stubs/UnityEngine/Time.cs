@@ -19,8 +19,6 @@ namespace UnityEngine
 
         internal static double timeAsDouble { get { return gameTime; } }
 
-        internal static double realtimeAsDouble { get { return realTime; } }
-
         internal static void Advance(float seconds)
         {
             frameCount++;

@@ -33,11 +33,9 @@ namespace XLua
             script.Options.DebugPrint = text => UnityEngine.Debug.Log(text);
         }
 
-        public object[] DoString(string chunk, string chunkName = "chunk")
+        public void DoString(string chunk)
         {
-            if (script == null) throw new InvalidOperationException("LuaEnv disposed");
-            var result = script.DoString(chunk, null, chunkName);
-            return result.IsVoid() ? new object[0] : new[] { result.ToObject() };
+            script.DoString(chunk);
         }
 
         /// <summary>XLua frees released references here; the managed interpreter has nothing to free.</summary>

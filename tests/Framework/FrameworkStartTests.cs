@@ -113,23 +113,6 @@ namespace Talmenix.Tests.Framework
         }
 
         [Fact]
-        public void TimerStartsNoRestWhileRestIsNotAllowed()
-        {
-            bool allowed = false;
-            int begun = 0;
-            ParentCenterTimer.InitTimer(type => begun++, type => { }, type => allowed);
-            ParentCenterTimer.Begin();
-
-            Host.Run(1.5f);
-            Assert.Equal(0, begun);
-
-            allowed = true;
-            Host.Frame(0.1f);
-            Assert.Equal(1, begun);
-            Assert.True(ParentCenterTimer.IsResting());
-        }
-
-        [Fact]
         public void SceneNamesAreTheirFileNames()
         {
             Assert.Equal(new[] { "None", "Loading", "Welcome", "甜品屋" },

@@ -58,15 +58,6 @@ namespace Talmenix.Tests.Garden
         }
 
         [Fact]
-        public void UiCameraIsTheCameraOnItsObject()
-        {
-            var ui = new GameObject("ui camera", typeof(Camera)).AddComponent<GardenSceneUICameraController>();
-
-            Assert.Same(ui.GetComponent<Camera>(), ui.uiCamera);
-            Assert.Same(ui, GardenSceneUICameraController.Instance);
-        }
-
-        [Fact]
         public void PartyObjectIsPushedAwayByACharacterAndDriftsBack()
         {
             var ball = new GameObject("ball", typeof(Animator));

@@ -95,7 +95,6 @@ namespace Talmenix.Tests.Garden
             var walker = Invite(false, new Vector3(2.5f, 0, -1));
             Assert.Equal(new[] { walker }, ReferencePositionParentController.Instance.walkingCharacterList);
             Host.Run(2f);
-            Assert.False(walker.isSeated);
             Assert.True(walker.transform.position.x < 2.5f && walker.transform.position.x > 0);
             var floater = Invite(true, new Vector3(-2, 8, -1));
             Assert.Equal(new Vector3(-2, 8, -1), floater.transform.position);
@@ -105,7 +104,6 @@ namespace Talmenix.Tests.Garden
             var seated = new[] { walker, floater, second };
             for (int i = 0; i < 3; i++)
             {
-                Assert.True(seated[i].isSeated);
                 Assert.Same(chairs[i].transform, seated[i].transform.parent);
                 Near(ChairPoints[i] + SeatOffset, seated[i].transform.position);
             }
@@ -163,7 +161,7 @@ namespace Talmenix.Tests.Garden
         {
             var first = new GameObject("first").AddComponent<CharacterController>();
             chairs[0].PutCharacterIntoChair(first);
-            Assert.True(first.isSeated);
+            Near(ChairPoints[0] + SeatOffset, first.transform.position);
             Assert.Equal(1, chairSet.GetCurrentChairIndex());
 
             chairs[0].SetCurrentCharacter(new GameObject("second").AddComponent<CharacterController>());

@@ -61,7 +61,8 @@ namespace Talmenix.Tests.Kitchen
             Assert.All(slices, slice =>
             {
                 Assert.False(slice.GetComponent<Collider>().enabled);
-                Assert.Equal(new Color(1, 0.8f, 0.2f), slice.GetComponent<Renderer>().material.color);
+                var colour = slice.GetComponent<Renderer>().material.color;
+                Near(new Vector3(1, 0.8f, 0.2f), new Vector3(colour.r, colour.g, colour.b));
                 Near(Vector3.one * 1.1f, slice.transform.localScale);
             });
             var animator = brushObject.GetComponent<Animator>();

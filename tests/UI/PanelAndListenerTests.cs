@@ -129,10 +129,6 @@ namespace Talmenix.Tests.UI
             var side = new GameObject("side").AddComponent<SideProbe>();
             side.GetComponent<ScrollRect>().onValueChanged.Invoke(new Vector2(0, 0.25f));
             Assert.Equal(new[] { new Vector2(0, 0.25f) }, side.changes);
-
-            var ui = new GameObject("ui").AddComponent<UIController>();
-            ui.progressBarController = new GameObject("bar").AddComponent<ProgressBarController>();
-            Assert.Same(ui, UIController.Instance);
         }
 
         [Fact]

@@ -31,13 +31,18 @@ namespace Talmenix.Tests.Uno
             base.Dispose();
         }
 
-        private static ResourcesManifest Manifest()
+        private const string ScenesBundle = @"""scenes"": { ""AssetBundleName"": ""scenes"", ""Version"": ""3"", ""Size"": 100, ""Scenes"": [""Garden"", ""Kitchen""] }";
+
+        private const string Bundles = ScenesBundle + @",
+            ""ui"": { ""AssetBundleName"": ""ui"", ""Version"": ""1"", ""IsCompress"": true, ""Size"": 50, ""CompressSize"": 20 },
+            ""textures"": { ""AssetBundleName"": ""textures"", ""IsNative"": true, ""Size"": 9, ""Assets"": [""logo.png""], ""Dependencies"": [""ui"", ""fonts""] },
+            ""fonts"": { ""AssetBundleName"": ""fonts"", ""Size"": 4 }";
+
+        /// <summary>The manifest as its JSON file is read.</summary>
+        private static ResourcesManifest Manifest(string bundles = Bundles)
         {
-            var manifest = new ResourcesManifest();
-            manifest.Data.AssetBundles["scenes"] = new ResourcesManifestData.AssetBundle { AssetBundleName = "scenes", Version = "3", Size = 100, Scenes = { "Garden", "Kitchen" } };
-            manifest.Data.AssetBundles["ui"] = new ResourcesManifestData.AssetBundle { AssetBundleName = "ui", Version = "1", IsCompress = true, Size = 50, CompressSize = 20 };
-            manifest.Data.AssetBundles["textures"] = new ResourcesManifestData.AssetBundle { AssetBundleName = "textures", IsNative = true, Size = 9, Assets = { "logo.png" }, Dependencies = { "ui", "fonts" } };
-            manifest.Data.AssetBundles["fonts"] = new ResourcesManifestData.AssetBundle { AssetBundleName = "fonts", Size = 4 };
+            ResourcesManifest manifest = null;
+            Assert.True(SimpleJsonReader.ReadFromString(ref manifest, @"{ ""Data"": { ""AssetBundles"": { " + bundles + " } } }"));
             return manifest;
         }
 
@@ -67,10 +72,9 @@ namespace Talmenix.Tests.Uno
             Assert.Null(packages.Find("other"));
             Assert.Null(packages.FindAssetBundles("other", Manifest()));
             Assert.Empty(packages.FindDownloadFullNames("main", null));
-            Assert.Null(new ResourcesManifest().GetAllAssetBundleName("logo.png"));
+            Assert.Null(Manifest("").GetAllAssetBundleName("logo.png"));
 
-            var unknown = new ResourcesManifest();
-            unknown.Data.AssetBundles["scenes"] = Manifest().Data.AssetBundles["scenes"];
+            var unknown = Manifest(ScenesBundle);
             var logged = Logged.Count;
             Assert.Equal(new[] { "scenes_3:100", "readme.txt:7" },
                 packages.FindDownloadFullNames("main", unknown).Select(d => d.Name + ":" + d.Size));

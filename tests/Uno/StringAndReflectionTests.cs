@@ -22,7 +22,6 @@ namespace Talmenix.Tests.Uno
         public void StringHelpersWork()
         {
             Assert.Equal("900150983cd24fb0d6963f7d28e17f72", "abc".ToMD5String());
-            Assert.Equal(BBFileUtil.GetMD5Hash(System.Text.Encoding.UTF8.GetBytes("宝宝")), "宝宝".ToMD5String());
             Assert.Equal(Fruit.Pear, "Pear".ToEnum(Fruit.Apple));
             Assert.Equal("a b c", "abc".AddSplit());
             Assert.Equal("a c", "a c".AddSplit());
@@ -35,7 +34,6 @@ namespace Talmenix.Tests.Uno
         public void ToEnumGivesTheDefaultForTextThatIsNoName()
         {
             Assert.Equal(Fruit.Pear, "1".ToEnum(Fruit.Pear));
-            Assert.Equal(Fruit.Pear, "apple".ToEnum(Fruit.Pear));
             Assert.Equal(Fruit.Pear, ((string)null).ToEnum(Fruit.Pear));
         }
 

@@ -11,7 +11,6 @@ namespace GardenScene
     {
         public float walkingSpeed = 1f;
         public float floatingSpeed = 0.5f;
-        public bool isSeated;
 
         private LDFWPath currentPath;
         private float moveDuration;
@@ -32,7 +31,6 @@ namespace GardenScene
             currentPath = path;
             moveDuration = path.totalDistance / speed;
             moveTime = 0;
-            isSeated = false;
             transform.position = path.Evaluate(0);
         }
 
@@ -59,7 +57,6 @@ namespace GardenScene
             currentPath = null;
             transform.localPosition = Vector3.zero;
             transform.localEulerAngles = Vector3.zero;
-            isSeated = true;
             if (ReferencePositionParentController.Instance != null)
             {
                 ReferencePositionParentController.Instance.RemoveCharControllerFromWalkingList(this);

@@ -23,11 +23,6 @@ namespace Talmenix.Uno.AssetBundleManager
 		}
 
 		public Dictionary<string, AssetBundle> AssetBundles;
-
-		public ResourcesManifestData()
-		{
-			AssetBundles = new Dictionary<string, AssetBundle>();
-		}
 	}
 
 	/// <summary>
@@ -36,11 +31,6 @@ namespace Talmenix.Uno.AssetBundleManager
 	public class ResourcesManifest
 	{
 		public ResourcesManifestData Data;
-
-		public ResourcesManifest()
-		{
-			Data = new ResourcesManifestData();
-		}
 
 		public string GetAssetBundleNameByScene(string scene)
 		{

@@ -1,8 +1,8 @@
-using System;
-using UnityEngine;
-
 namespace LDFW.Tweener
 {
+    using System;
+    using UnityEngine;
+
     /// <summary>
     /// Moves a value of targetTransform (its own transform unless set) from fromValue to toValue over
     /// duration seconds of game time, after delay seconds, and then calls the end event.
