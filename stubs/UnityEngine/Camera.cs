@@ -21,29 +21,27 @@ namespace UnityEngine
         /// <summary>The point at depth position.z along the view through the screen point.</summary>
         public Vector3 ScreenToWorldPoint(Vector3 position)
         {
-            if (orthographic) return transform.position + transform.rotation * (OrthographicOffset(position) + Vector3.forward * position.z);
+            if (orthographic) return transform.position + transform.rotation * (ScreenOffset(position, orthographicSize) + Vector3.forward * position.z);
             return transform.position + transform.rotation * (ViewDirection(position) * position.z);
         }
 
         public Ray ScreenPointToRay(Vector3 position)
         {
-            if (orthographic) return new Ray(transform.position + transform.rotation * OrthographicOffset(position), transform.forward);
+            if (orthographic) return new Ray(transform.position + transform.rotation * ScreenOffset(position, orthographicSize), transform.forward);
             return new Ray(transform.position, transform.rotation * ViewDirection(position));
-        }
-
-        /// <summary>In the camera's space, the screen point on the orthographic view's plane.</summary>
-        private Vector3 OrthographicOffset(Vector3 screen)
-        {
-            float aspect = (float)Screen.width / Screen.height;
-            return new Vector3((screen.x / Screen.width * 2 - 1) * orthographicSize * aspect, (screen.y / Screen.height * 2 - 1) * orthographicSize, 0);
         }
 
         /// <summary>In the camera's space, the direction through the screen point, one unit deep.</summary>
         private Vector3 ViewDirection(Vector3 screen)
         {
-            float tan = Mathf.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad);
+            return ScreenOffset(screen, Mathf.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad)) + Vector3.forward;
+        }
+
+        /// <summary>In the camera's space, the screen point across a view halfHeight high (and halfHeight x aspect wide), at depth 0.</summary>
+        private static Vector3 ScreenOffset(Vector3 screen, float halfHeight)
+        {
             float aspect = (float)Screen.width / Screen.height;
-            return new Vector3((screen.x / Screen.width * 2 - 1) * tan * aspect, (screen.y / Screen.height * 2 - 1) * tan, 1);
+            return new Vector3((screen.x / Screen.width * 2 - 1) * halfHeight * aspect, (screen.y / Screen.height * 2 - 1) * halfHeight, 0);
         }
     }
 }
