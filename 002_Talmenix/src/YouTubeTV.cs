@@ -12,6 +12,7 @@ public class YouTubeTV : MonoBehaviour, IPointerClickHandler {
 	private Tweener _animLoop;
 	private AnimationCurve _cursorClick;
 	private bool _isAbleToPlayYouTube;
+	private bool _isClicking;
 	public float MoveSpeed = 1f;
 
 	void Start() {
@@ -25,9 +26,13 @@ public class YouTubeTV : MonoBehaviour, IPointerClickHandler {
 
 	/// <summary>
 	/// The loop tween is paused for the click pulse and resumed only after the scale returns to its
-	/// origin.
+	/// origin; taps until then are ignored.
 	/// </summary>
 	public void OnPointerClick(PointerEventData eventData) {
+		if (_isClicking) {
+			return;
+		}
+		_isClicking = true;
 		_animLoop.Pause();
 		// The curve rises and falls back to 0 at its end, so the 1.2x scale peaks mid-tween and
 		// the button settles at its original size.
@@ -46,6 +51,7 @@ public class YouTubeTV : MonoBehaviour, IPointerClickHandler {
 				BabySystem.PlayVideoList(string.Empty);
 			}
 			transform.DOScale(_originScale, 0.5f).OnComplete(() => {
+				_isClicking = false;
 				_animLoop.Play();
 			});
 		});

@@ -82,14 +82,17 @@ namespace Talmenix.Tests.Kitchen
         }
 
         [Fact]
-        public void UpwardGuideAcceptsSwipesAFewDegreesOffEitherSide()
+        public void GuidesAcceptSwipesAFewDegreesOffEitherSide()
         {
             cutting.UpdateCutline(new Vector2(0.5f, 0.2f), new Vector2(0.5f, 0.8f), Vector3.one, () => successes++);
             Swipe(cutDetector, new Vector2(970, 200), new Vector2(960, 900));
             cutting.UpdateCutline(new Vector2(0.5f, 0.2f), new Vector2(0.5f, 0.8f), Vector3.one, () => successes++);
             Swipe(cutDetector, new Vector2(950, 200), new Vector2(960, 900));
+            // A leftward guide lies at 0 degrees; a swipe drifting up from it reads about 359.
+            cutting.UpdateCutline(new Vector2(0.8f, 0.5f), new Vector2(0.2f, 0.5f), Vector3.one, () => successes++);
+            Swipe(cutDetector, new Vector2(1500, 540), new Vector2(400, 560));
 
-            Assert.Equal(2, successes);
+            Assert.Equal(3, successes);
             Assert.Equal(315f, cutting.CalculateAngleBasedOnTwoPoints(new Vector2(10, 0), new Vector2(0, 10)), 3);
             Assert.Equal(270f, cutting.CalculateAngleBasedOnTwoPoints(new Vector2(5, 5), new Vector2(5, 5)));
         }

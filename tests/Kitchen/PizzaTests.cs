@@ -77,6 +77,30 @@ namespace Talmenix.Tests.Kitchen
         }
 
         [Fact]
+        public void EggBrushStopsAfterALoopWithoutReplayingItsDirections()
+        {
+            var dough = Box("dough", new Vector3(0, 0, 2.2f), new Vector3(2, 2, 0.05f));
+            var brushObject = Box("brush", new Vector3(0.8f, -0.5f, 2), new Vector3(0.1f, 0.1f, 0.1f));
+            var animator = brushObject.AddComponent<Animator>();
+            var brush = brushObject.AddComponent<PizzaBrushController>();
+            brush.soundCallBack = dough.GetComponent<Collider>();
+            brush.selfCollider.enabled = true;
+            Input.mousePosition = new Vector3(960, 540);
+            brush.OnPointerDown(At(960, 540));
+            Host.Frame(0.04f);
+            // Left and back right within one 0.1 s window, then the pointer rests.
+            foreach (var x in new[] { 900f, 960f, 960f })
+            {
+                Input.mousePosition = new Vector3(x, 540);
+                Host.Frame(0.04f);
+            }
+            Assert.True(animator.GetBool("loop"));
+            Host.Run(0.5f, 0.04f);
+
+            Assert.False(animator.GetBool("left") || animator.GetBool("right"));
+        }
+
+        [Fact]
         public void CheeseShakerOverASliceDropsItsCheese()
         {
             var piece = Box("cheese", new Vector3(0, 0.5f, 2), new Vector3(0.3f, 0.3f, 0.05f));

@@ -123,6 +123,8 @@ namespace Talmenix.Tests.UI
             Host.Run(0.2f);
             Assert.Equal(0.5f, tv.transform.position.y, 3);
             Assert.Equal(1.16f, tv.transform.localScale.x, 3);
+            // A second tap during the pulse is ignored.
+            Pointer<IPointerClickHandler>(tv, h => h.OnPointerClick(At(0, 0)));
             Host.Run(0.9f);
 
             Assert.Equal(new[] { "OpenYouTubeWebView" }, BabySystem.Requests);

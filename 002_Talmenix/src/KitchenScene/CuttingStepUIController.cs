@@ -126,10 +126,9 @@ namespace KitchenScene
 			{
 				isCutlinePointerDown = false;
 				var upAngle = CalculateAngleBasedOnTwoPoints(cutlinePointerDownPosition, eventData.position);
-				// A swipe counts as a cut when its direction is within 30 degrees of the guide.
-				// The angles are compared directly, so directions on either side of the 0/360 seam
-				// do not count as close.
-				if (Mathf.Abs(targetSlideAngle - upAngle) < 30)
+				// A swipe counts as a cut when its direction is within 30 degrees of the guide,
+				// either way round the 0/360 seam (359 is 2 degrees from 1).
+				if (Mathf.Abs(targetSlideAngle - upAngle) < 30 || Mathf.Abs(targetSlideAngle - upAngle) > 330)
 				{
 					// Hides the overlay before the callback runs, so the callback can show the
 					// next cut line.

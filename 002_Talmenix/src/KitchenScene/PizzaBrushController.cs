@@ -143,6 +143,8 @@ namespace KitchenScene
                         isPlayingLeft = isPlayingRight = isPlayingLoop = hasDraggedLeft = hasDraggedRight = false;
                         animationController.SetTrigger("stop");
                     }
+                    // The next window starts with no direction seen.
+                    hasDraggedLeft = hasDraggedRight = false;
                 }
             }
         }
