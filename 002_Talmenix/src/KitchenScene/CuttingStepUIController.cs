@@ -126,9 +126,10 @@ namespace KitchenScene
 			{
 				isCutlinePointerDown = false;
 				var upAngle = CalculateAngleBasedOnTwoPoints(cutlinePointerDownPosition, eventData.position);
+				var angleGap = Mathf.Abs(targetSlideAngle - upAngle);
 				// A swipe counts as a cut when its direction is within 30 degrees of the guide,
 				// either way round the 0/360 seam (359 is 2 degrees from 1).
-				if (Mathf.Abs(targetSlideAngle - upAngle) < 30 || Mathf.Abs(targetSlideAngle - upAngle) > 330)
+				if (angleGap < 30 || angleGap > 330)
 				{
 					// Hides the overlay before the callback runs, so the callback can show the
 					// next cut line.
