@@ -63,7 +63,7 @@ namespace Talmenix.Uno {
             uint r1 = (colorUint & 0xff0000) >> 16;
             uint g1 = (colorUint & 0xff00) >> 8;
             uint b1 =  colorUint & 0xff;
-            return new Color32((byte)r1, (byte)g1, (byte)b1, (byte)0xff);
+            return new Color32((byte)r1, (byte)g1, (byte)b1, 0xff);
         }
 
         public static bool UintColorSimilar(uint a, uint b, Format format, byte tolerance=8) {
@@ -77,15 +77,15 @@ namespace Talmenix.Uno {
                 uint mask_g = 0x0000ff00;
                 uint mask_b = 0x000000ff;
                 
-                uint a_a = (uint)((a & mask_a) >> 24);
-                uint a_r = (uint)((a & mask_r) >> 16);
-                uint a_g = (uint)((a & mask_g) >> 8);
-                uint a_b =  (uint)(a & mask_b);
+                uint a_a = (a & mask_a) >> 24;
+                uint a_r = (a & mask_r) >> 16;
+                uint a_g = (a & mask_g) >> 8;
+                uint a_b = a & mask_b;
                 
-                uint b_a = (uint)((b & mask_a) >> 24);
-                uint b_r = (uint)((b & mask_r) >> 16);
-                uint b_g = (uint)((b & mask_g) >> 8);
-                uint b_b =  (uint)(b & mask_b);
+                uint b_a = (b & mask_a) >> 24;
+                uint b_r = (b & mask_r) >> 16;
+                uint b_g = (b & mask_g) >> 8;
+                uint b_b = b & mask_b;
 
                 return UintColorSimilar(a_r, a_g, a_b, a_a, b_r, b_g, b_b, b_a, diff);
             } else if (format == Format.RGBA) {
@@ -94,15 +94,15 @@ namespace Talmenix.Uno {
                 uint mask_b = 0x0000ff00;
                 uint mask_a = 0x000000ff;
                 
-                uint a_r = (uint)((a & mask_r) >> 24);
-                uint a_g = (uint)((a & mask_g) >> 16);
-                uint a_b = (uint)((a & mask_b) >> 8);
-                uint a_a =  (uint)(a & mask_a);
+                uint a_r = (a & mask_r) >> 24;
+                uint a_g = (a & mask_g) >> 16;
+                uint a_b = (a & mask_b) >> 8;
+                uint a_a = a & mask_a;
                 
-                uint b_r = (uint)((b & mask_r) >> 24);
-                uint b_g = (uint)((b & mask_g) >> 16);
-                uint b_b = (uint)((b & mask_b) >> 8);
-                uint b_a =  (uint)(b & mask_a);
+                uint b_r = (b & mask_r) >> 24;
+                uint b_g = (b & mask_g) >> 16;
+                uint b_b = (b & mask_b) >> 8;
+                uint b_a = b & mask_a;
 
                 return UintColorSimilar(a_r, a_g, a_b, a_a, b_r, b_g, b_b, b_a, diff);
             }
@@ -110,18 +110,18 @@ namespace Talmenix.Uno {
             uint mask_g1 = 0x0000ff00;
             uint mask_b1 = 0x000000ff;
             
-            uint a_r1 = (uint)((a & mask_r1) >> 16);
-            uint a_g1 = (uint)((a & mask_g1) >> 8);
-            uint a_b1 =  (uint)(a & mask_b1);
+            uint a_r1 = (a & mask_r1) >> 16;
+            uint a_g1 = (a & mask_g1) >> 8;
+            uint a_b1 = a & mask_b1;
             
-            uint b_r1 = (uint)((b & mask_r1) >> 16);
-            uint b_g1 = (uint)((b & mask_g1) >> 8);
-            uint b_b1 =  (uint)(b & mask_b1);
+            uint b_r1 = (b & mask_r1) >> 16;
+            uint b_g1 = (b & mask_g1) >> 8;
+            uint b_b1 = b & mask_b1;
 
             // RGB carries no alpha, so both alphas are 0 and add nothing to the distance.
             return UintColorSimilar(a_r1, a_g1, a_b1, 0, b_r1, b_g1, b_b1, 0, diff);
         }
-        private static bool UintColorSimilar(uint ar, uint ag, uint ab, uint aa, uint br, uint bg, uint lornerex, uint ba, int diff) {
+        private static bool UintColorSimilar(uint ar, uint ag, uint ab, uint aa, uint br, uint bg, uint bb, uint ba, int diff) {
             // Each swap puts the larger value first, so the uint subtractions below cannot wrap
             // around.
             uint n = 0;
@@ -135,10 +135,10 @@ namespace Talmenix.Uno {
                 ag = bg;
                 bg = n;
             }
-            if (ab < lornerex) {
+            if (ab < bb) {
                 n = ab;
-                ab = lornerex;
-                lornerex = n;
+                ab = bb;
+                bb = n;
             }
             if (aa < ba) {
                 n = aa;
@@ -149,7 +149,7 @@ namespace Talmenix.Uno {
             // The colors count as similar when the summed per-channel distance is below diff. For
             // example, with diff 32, channel gaps of 10+10+11+0 = 31 pass and 10+10+12+0 = 32
             // fail.
-            return ((ar - br + ag - bg + ab - lornerex + aa - ba) < diff);
+            return ((ar - br + ag - bg + ab - bb + aa - ba) < diff);
         }
 
         public enum Format {
