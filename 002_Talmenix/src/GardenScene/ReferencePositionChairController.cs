@@ -18,17 +18,17 @@ namespace GardenScene
         {
             SetCurrentCharacterStats(charController);
             charController.SetToChair();
-            BakingCommon.Singleton<CharacterChairSetController>.Instance.IncrementChairIndex();
+            CharacterChairSetController.Instance.IncrementChairIndex();
             DataCollection.CharacterInviteCount++;
         }
         
         public void PutCharacterIntoSceneAndStartWalkingToChair(CharacterController charController, RaycastHit raycastHit, bool useStartingPosition)
         {
-            BakingCommon.Singleton<ReferencePositionParentController>.Instance.AddCharControllerToWalkingList(charController);
+            ReferencePositionParentController.Instance.AddCharControllerToWalkingList(charController);
             SetCurrentCharacterStats(charController);
             
-            charController.StartWalking(BakingCommon.Singleton<GardenSceneFloorPathController>.Instance.GeneratePath(raycastHit.point, useStartingPosition));
-            BakingCommon.Singleton<CharacterChairSetController>.Instance.IncrementChairIndex();
+            charController.StartWalking(GardenSceneFloorPathController.Instance.GeneratePath(raycastHit.point, useStartingPosition));
+            CharacterChairSetController.Instance.IncrementChairIndex();
             DataCollection.CharacterInviteCount++;
         }
 
@@ -41,8 +41,8 @@ namespace GardenScene
             charController.transform.position = worldPosition;
             // Reads currentChairIndex before the increment below, so the path uses the index as it
             // stands before this invite.
-            charController.StartFloating(BakingCommon.Singleton<GardenSceneSkyPathController>.Instance.GeneratePath(worldPosition, BakingCommon.Singleton<CharacterChairSetController>.Instance.currentChairIndex));
-            BakingCommon.Singleton<CharacterChairSetController>.Instance.IncrementChairIndex();
+            charController.StartFloating(GardenSceneSkyPathController.Instance.GeneratePath(worldPosition, CharacterChairSetController.Instance.currentChairIndex));
+            CharacterChairSetController.Instance.IncrementChairIndex();
             DataCollection.CharacterFloatingCount++;
             DataCollection.CharacterInviteCount++;
         }

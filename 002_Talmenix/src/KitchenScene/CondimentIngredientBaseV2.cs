@@ -93,7 +93,7 @@ namespace KitchenScene
             pouringAudioSource = this.gameObject.AddComponent<AudioSource>();
             // The clip is loaded once here, so pouringSoundID must already be set when Awake runs.
             // Changing it later does not change the clip.
-            pouringAudioSource.clip = Singleton<SoundManager>.Instance.LoadSound(pouringSoundID);
+            pouringAudioSource.clip = SoundManager.Instance.LoadSound(pouringSoundID);
             pouringAudioSource.loop = true;
             pouringAudioSource.playOnAwake = false;
         }

@@ -45,7 +45,7 @@ namespace KitchenScene
 			cutlineWidth = Mathf.Max(cutlineWidth, Screen.width * 0.1f);
 			// Starts with every overlay hidden; -1 matches no index.
 			SwitchUIList(-1);
-			uiCamera = Singleton<KitchenSceneUICameraController>.Instance.uiCamera;
+			uiCamera = KitchenSceneUICameraController.Instance.uiCamera;
 			cutLineEffect.gameObject.SetActive(false);
 		}
 
