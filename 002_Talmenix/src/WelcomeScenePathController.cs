@@ -7,22 +7,22 @@ public class WelcomeScenePathController : Singleton<WelcomeScenePathController>
 {
     public List<Transform> pathObject;
 
-    public LDFWPath GemeratePath()
+    public LDFWPath GeneratePath()
     {
         var ldfwpath = new LDFWPath();
 
         // An empty list throws here.
         ldfwpath.AddKeyFrame(pathObject[0].position, 0f);
 
-        var num = 0f;
+        var partialDistance = 0f;
         var totalDis = CalculateTotalDistance();
         
         for (var i = 1; i < pathObject.Count; i++)
         {
-            num += (pathObject[i].position - pathObject[i - 1].position).magnitude;
+            partialDistance += (pathObject[i].position - pathObject[i - 1].position).magnitude;
             // Time is distance so far over total length, running 0 to 1; segments of 3 then 1 give
             // 0.75 then 1.
-            ldfwpath.AddKeyFrame(pathObject[i].position, num / totalDis);
+            ldfwpath.AddKeyFrame(pathObject[i].position, partialDistance / totalDis);
         }
 
         return ldfwpath;
@@ -30,13 +30,13 @@ public class WelcomeScenePathController : Singleton<WelcomeScenePathController>
 
     public float CalculateTotalDistance()
     {
-        var num = 0f;
+        var totalDistance = 0f;
 
         for (var i = 1; i < pathObject.Count; i++)
         {
-            num += (pathObject[i].position - pathObject[i - 1].position).magnitude;
+            totalDistance += (pathObject[i].position - pathObject[i - 1].position).magnitude;
         }
 
-        return num;
+        return totalDistance;
     }
 }

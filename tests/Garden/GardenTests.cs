@@ -178,7 +178,7 @@ namespace Talmenix.Tests.Garden
             var points = new[] { Vector3.zero, new Vector3(3, 0, 0), new Vector3(3, 1, 0) };
             welcome.pathObject = points.Select(p => Point("welcome", p)).ToList();
 
-            var path = welcome.GemeratePath();
+            var path = welcome.GeneratePath();
 
             Assert.Equal(4f, welcome.CalculateTotalDistance());
             Assert.Equal(points[1], path.Evaluate(0.75f));
