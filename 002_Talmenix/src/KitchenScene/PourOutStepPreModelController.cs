@@ -12,7 +12,7 @@ namespace KitchenScene
 
         /// <param name="OnDragEnd">当食物拖动放下后的回调</param>
         /// <param name="target">目标对象（碗/盆）</param>
-        public void Reset(Action OnDragEnd, Transform foodParent, Collider target, Transform targetIngredientP, Vector3[] dropPoint)
+        public void Reset(Action OnDragEnd, Transform foodParent, Collider target, Transform targetIngredientParent, Vector3[] dropPoint)
         {
             //食物列表重新设置
             foodParent.SetParent(Bowl);
@@ -21,7 +21,7 @@ namespace KitchenScene
             //缩小
             foodParent.localScale = Vector3.one * 0.8f;
             // Child positions are local to foodParent, so they shrink with its 0.8 scale as well.
-            var parents = new[]
+            var childPositions = new[]
             {
                 //子物体的局部坐标列表
                 new Vector3(0.175f, 0.028f, -0.111f),
@@ -38,14 +38,14 @@ namespace KitchenScene
                 foodParent.GetChild(i).localScale = Vector3.one * 0.6f;
                 // Only six preset slots exist; more than six children throws
                 // IndexOutOfRangeException.
-                foodParent.GetChild(i).localPosition = parents[i]; //移动到指定位置
+                foodParent.GetChild(i).localPosition = childPositions[i]; //移动到指定位置
             }
             // Each child's drop point is taken by the same index, so dropPoint must hold at least
             // childCount entries; the child at index j is paired with dropPoint[j].
             for (int j = 0; j < foodParent.childCount; j++)
             {
                 //设置子物体信息（起点、终点、当前节点）
-                foodParent.GetChild(j).GetComponent<IPourOutModel>().InitPourOutModel(OnDragEnd, target, dropPoint[j], targetIngredientP);
+                foodParent.GetChild(j).GetComponent<IPourOutModel>().InitPourOutModel(OnDragEnd, target, dropPoint[j], targetIngredientParent);
             }
         }
     }
