@@ -11,12 +11,12 @@ public class ObjectSeperatorResult
 	public GameObject[] components;
 	public GameObject firstPart;
 	public GameObject lastPart;
-	public ObjectSeperatorResult(GameObject r, GameObject[] c, GameObject f, GameObject l)
+	public ObjectSeperatorResult(GameObject resultIngredient, GameObject[] components, GameObject firstPart, GameObject lastPart)
 	{
-		resultIngredient = r;
-		components = c;
-		firstPart = f;
-		lastPart = l;
+		this.resultIngredient = resultIngredient;
+		this.components = components;
+		this.firstPart = firstPart;
+		this.lastPart = lastPart;
 	}
 }
 public class ObjectSeperator : MonoBehaviour
@@ -120,8 +120,5 @@ public class ObjectSeperator : MonoBehaviour
 				destroyLastIngredient);
 			return returnData;
 		}
-
-		returnData = new ObjectSeperatorResult(currentIngredient, components, destroyFirstIngredient, destroyLastIngredient);
-		return returnData;
 	}
 }
