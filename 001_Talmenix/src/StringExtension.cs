@@ -117,8 +117,7 @@ namespace Talmenix
             // The hash is taken over UTF-8 bytes, so the same text matches only hashes computed
             // from UTF-8.
             byte[] bytes = Encoding.UTF8.GetBytes(str);
-            string result =  BBFileUtil.GetMD5Hash(bytes);
-            return result;
+            return BBFileUtil.GetMD5Hash(bytes);
         }
 
         #endregion

@@ -98,7 +98,7 @@ namespace KitchenScene
                 //判断拖动方向
                 draggingIntervalCountDown -= Time.deltaTime;
                 // Pointer movement since the previous dragging frame, in pixels.
-                Vector2 dif = (Vector2) (Input.mousePosition-lastMousePosition);
+                Vector2 dif = Input.mousePosition-lastMousePosition;
                 lastMousePosition = Input.mousePosition;
 
                 // Ignores jitter: on a 1920 px wide screen a frame must move more than 9.6 px
