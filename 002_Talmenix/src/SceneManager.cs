@@ -14,7 +14,7 @@ public class SceneManager : BakingCommon.Singleton<SceneManager> {
     /// <summary>
     /// Creates a persistent host object on first access if none exists in the scene.
     /// </summary>
-    public static SceneManager Instance
+    public static new SceneManager Instance
     {
         get
         {

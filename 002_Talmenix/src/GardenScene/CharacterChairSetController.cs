@@ -6,10 +6,7 @@ namespace GardenScene {
     public class CharacterChairSetController : Singleton<CharacterChairSetController> {
         public int currentChairIndex;
 
-        public CharacterChairSetController() {
-        }
-
-        protected void Awake() {
+        protected override void Awake() {
             base.Awake();
             currentChairIndex = 0;
         }
