@@ -8,7 +8,7 @@ namespace GardenScene {
     public class CharacterAnimationBreathStandbyBehaviour : StateMachineBehaviour
     {
         /// <summary>
-        /// The across repeater's game time.
+        /// Entries into this state left before "stdby" fires.
         /// 場次重複次數
         /// </summary>
         public int repeatTime;
